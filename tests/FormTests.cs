@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,12 +17,14 @@ namespace fest_result_output_settings.Tests
     {
         static readonly string folder = Path.GetDirectoryName(typeof(CXML.CXML).Assembly.Location);
         static readonly string savedata = Path.Combine(folder, "savedata.xml");
+        static readonly string settings_xml = Path.Combine(folder, "settings.xml");
         Form1 form;
 
         public FormTests()
         {
             File.Delete(savedata);
             File.Delete(Path.Combine(folder, "log.txt"));
+            File.Delete(settings_xml);
             form = start();
         }
 
@@ -29,6 +32,7 @@ namespace fest_result_output_settings.Tests
         {
             form.Close();
             File.Delete(savedata);
+            File.Delete(settings_xml);
         }
 
         static Form1 start()
@@ -160,6 +164,87 @@ namespace fest_result_output_settings.Tests
             Assert.Equal(12.5, grid.Rows[0].Cells["team_1_num"].Value);
             Assert.Equal(3, grid.Rows[0].Cells["team_1_add_score"].Value);
             Assert.Equal(7.25, grid.Rows[1].Cells["team_3_num"].Value);
+        }
+
+        [Fact]
+        public void Settings_json_in_the_current_folder_has_the_categories_typed()
+        {
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                fill_form();
+                open_page("output");
+                click("json");
+                click("json");
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "settings.json") + " を出力しました。", status);
+                string json = File.ReadAllText(Path.Combine(Path.GetTempPath(), "settings.json"));
+                Assert.Equal(2, json.Split(new[] { "\"category_name\"" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("\n      \"category_name\": \"合唱\",", json);
+                Assert.Contains("\"team_1_num\": 12.5,", json);
+                Assert.Contains("\"team_1_add_score\": 3,", json);
+                Assert.Contains("\"category_name\": \"劇\",", json);
+                Assert.Contains("\"team_3_num\": 7.25,", json);
+            }
+            finally
+            {
+                File.Delete("settings.json");
+                Environment.CurrentDirectory = previous;
+            }
+        }
+
+        static XML.Settings.settings read_settings_xml(string path)
+        {
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+            {
+                return (XML.Settings.settings)new XmlSerializer(typeof(XML.Settings.settings)).Deserialize(fs);
+            }
+        }
+
+        [Fact]
+        public void Settings_xml_has_the_title_and_categories_and_only_overwrite_needs_a_file()
+        {
+            fill_form();
+            open_page("output");
+            Assert.Equal(settings_xml, find<TextBox>(form, "textBox_xml_path").Text);
+            CheckBox only_overwrite = find<CheckBox>(form, "checkBox_only_overwrite");
+
+            only_overwrite.Checked = true;
+            click("xml");
+            Assert.Equal("上書きのみ: ファイルが存在しないため出力しませんでした。", status);
+            Assert.False(File.Exists(settings_xml));
+
+            only_overwrite.Checked = false;
+            click("xml");
+            only_overwrite.Checked = true;
+            click("xml");
+            Assert.Equal(settings_xml + " を出力しました。", status);
+            XML.Settings.settings written = read_settings_xml(settings_xml);
+            Assert.Equal("文化祭", written.title);
+            Assert.Equal(2, written.category_list.Count);
+            Assert.Equal("合唱", written.category_list[0].category_name);
+            Assert.Equal(1, written.category_list[0].decimal_places);
+            Assert.Equal(12.5, written.category_list[0].team_1_data_num);
+            Assert.Equal(3, written.category_list[0].team_1_add_score);
+            Assert.Equal(7.25, written.category_list[1].team_3_data_num);
+        }
+
+        [Fact]
+        public void Default_settings_xml_needs_its_folder()
+        {
+            open_page("output");
+            TextBox path = find<TextBox>(form, "textBox_xml_path");
+            path.Text = Path.Combine(folder, "no_such_folder", "settings.xml");
+            click("xml_default");
+            Assert.Equal("フォルダが存在しないため出力しませんでした。", status);
+
+            find<TextBox>(form, "textBox_title").Text = "文化祭";
+            path.Text = settings_xml;
+            click("xml_default");
+            Assert.Equal("初期設定の " + settings_xml + " を出力しました。", status);
+            XML.Settings.settings written = read_settings_xml(settings_xml);
+            Assert.Equal("", written.title);
+            Assert.Empty(written.category_list);
         }
     }
 }

@@ -38,6 +38,12 @@ namespace fest_result_output_settings
             this.dataGridView_category = new System.Windows.Forms.DataGridView();
             this.output = new System.Windows.Forms.TabPage();
             this.button_save = new System.Windows.Forms.Button();
+            this.button_json = new System.Windows.Forms.Button();
+            this.label_xml_path = new System.Windows.Forms.Label();
+            this.textBox_xml_path = new System.Windows.Forms.TextBox();
+            this.checkBox_only_overwrite = new System.Windows.Forms.CheckBox();
+            this.button_xml = new System.Windows.Forms.Button();
+            this.button_xml_default = new System.Windows.Forms.Button();
             this.button_back = new System.Windows.Forms.Button();
             this.button_next = new System.Windows.Forms.Button();
             this.label_page = new System.Windows.Forms.Label();
@@ -144,6 +150,12 @@ namespace fest_result_output_settings
             // 
             // output
             // 
+            this.output.Controls.Add(this.button_xml_default);
+            this.output.Controls.Add(this.button_xml);
+            this.output.Controls.Add(this.checkBox_only_overwrite);
+            this.output.Controls.Add(this.textBox_xml_path);
+            this.output.Controls.Add(this.label_xml_path);
+            this.output.Controls.Add(this.button_json);
             this.output.Controls.Add(this.button_save);
             this.output.Location = new System.Drawing.Point(4, 22);
             this.output.Name = "output";
@@ -162,6 +174,64 @@ namespace fest_result_output_settings
             this.button_save.Text = "保存";
             this.button_save.UseVisualStyleBackColor = true;
             this.button_save.Click += new System.EventHandler(this.button_save_Click);
+            // 
+            // button_json
+            // 
+            this.button_json.Location = new System.Drawing.Point(8, 41);
+            this.button_json.Name = "button_json";
+            this.button_json.Size = new System.Drawing.Size(150, 23);
+            this.button_json.TabIndex = 1;
+            this.button_json.Text = "settings.json出力";
+            this.button_json.UseVisualStyleBackColor = true;
+            this.button_json.Click += new System.EventHandler(this.button_json_Click);
+            // 
+            // label_xml_path
+            // 
+            this.label_xml_path.AutoSize = true;
+            this.label_xml_path.Location = new System.Drawing.Point(8, 80);
+            this.label_xml_path.Name = "label_xml_path";
+            this.label_xml_path.Size = new System.Drawing.Size(101, 12);
+            this.label_xml_path.TabIndex = 2;
+            this.label_xml_path.Text = "settings.xml出力先";
+            // 
+            // textBox_xml_path
+            // 
+            this.textBox_xml_path.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBox_xml_path.Location = new System.Drawing.Point(8, 96);
+            this.textBox_xml_path.Name = "textBox_xml_path";
+            this.textBox_xml_path.Size = new System.Drawing.Size(736, 19);
+            this.textBox_xml_path.TabIndex = 3;
+            // 
+            // checkBox_only_overwrite
+            // 
+            this.checkBox_only_overwrite.AutoSize = true;
+            this.checkBox_only_overwrite.Location = new System.Drawing.Point(8, 121);
+            this.checkBox_only_overwrite.Name = "checkBox_only_overwrite";
+            this.checkBox_only_overwrite.Size = new System.Drawing.Size(80, 16);
+            this.checkBox_only_overwrite.TabIndex = 4;
+            this.checkBox_only_overwrite.Text = "上書きのみ";
+            this.checkBox_only_overwrite.UseVisualStyleBackColor = true;
+            // 
+            // button_xml
+            // 
+            this.button_xml.Location = new System.Drawing.Point(8, 143);
+            this.button_xml.Name = "button_xml";
+            this.button_xml.Size = new System.Drawing.Size(150, 23);
+            this.button_xml.TabIndex = 5;
+            this.button_xml.Text = "settings.xml出力";
+            this.button_xml.UseVisualStyleBackColor = true;
+            this.button_xml.Click += new System.EventHandler(this.button_xml_Click);
+            // 
+            // button_xml_default
+            // 
+            this.button_xml_default.Location = new System.Drawing.Point(164, 143);
+            this.button_xml_default.Name = "button_xml_default";
+            this.button_xml_default.Size = new System.Drawing.Size(150, 23);
+            this.button_xml_default.TabIndex = 6;
+            this.button_xml_default.Text = "初期settings.xml出力";
+            this.button_xml_default.UseVisualStyleBackColor = true;
+            this.button_xml_default.Click += new System.EventHandler(this.button_xml_default_Click);
             // 
             // button_back
             // 
@@ -222,6 +292,7 @@ namespace fest_result_output_settings
             this.category.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_category)).EndInit();
             this.output.ResumeLayout(false);
+            this.output.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -238,6 +309,12 @@ namespace fest_result_output_settings
         private System.Windows.Forms.Button button_delete;
         private System.Windows.Forms.TabPage output;
         private System.Windows.Forms.Button button_save;
+        private System.Windows.Forms.Button button_json;
+        private System.Windows.Forms.Label label_xml_path;
+        private System.Windows.Forms.TextBox textBox_xml_path;
+        private System.Windows.Forms.CheckBox checkBox_only_overwrite;
+        private System.Windows.Forms.Button button_xml;
+        private System.Windows.Forms.Button button_xml_default;
         private System.Windows.Forms.Button button_back;
         private System.Windows.Forms.Button button_next;
         private System.Windows.Forms.Label label_page;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -8,6 +9,12 @@ namespace fest_result_output_settings
     {
         //セーブデータ(savedata.xml, log.txt)
         private CXML.CXML xml = new CXML.CXML();
+
+        //settings.json出力
+        private Cjson.Cjson json = new Cjson.Cjson();
+
+        //settings.xml出力
+        private XML.Settings settings = new XML.Settings();
 
         //タブを表示しないページ切り替え
         private CInvisibleTabControl.CInvisibleTabControl tab;
@@ -38,6 +45,9 @@ namespace fest_result_output_settings
                     add_row(category);
                 }
             }
+
+            //settings.xmlの出力先はセーブデータと同じフォルダ
+            textBox_xml_path.Text = Path.GetFullPath(Path.Combine(xml.SaveDataFolderPath, "settings.xml"));
         }
 
         /// <summary>
@@ -124,6 +134,66 @@ namespace fest_result_output_settings
             else
             {
                 label_status.Text = "保存に失敗しました。";
+            }
+        }
+
+        private void button_json_Click(object sender, EventArgs e)
+        {
+            read_form();
+            json.output_data.category_list.Clear();
+            foreach (CXML.CXML.XMLSaveList.CategoryClass category in xml.Data.category_list)
+            {
+                //同じ名前の項目をコピー
+                Cjson.Cjson.OutputJson.CategoryClass output = new Cjson.Cjson.OutputJson.CategoryClass();
+                foreach (FieldInfo field in category_fields)
+                {
+                    typeof(Cjson.Cjson.OutputJson.CategoryClass).GetProperty(field.Name).SetValue(output, field.GetValue(category));
+                }
+                json.output_data.category_list.Add(output);
+            }
+            json.outtput_json();
+            label_status.Text = Path.GetFullPath("settings.json") + " を出力しました。";
+        }
+
+        private void button_xml_Click(object sender, EventArgs e)
+        {
+            read_form();
+            settings.settings_data.title = xml.Data.title;
+            settings.settings_data.category_list.Clear();
+            foreach (CXML.CXML.XMLSaveList.CategoryClass category in xml.Data.category_list)
+            {
+                settings.settings_data.category_list.Add(new XML.Settings.settings.CategoryClass()
+                {
+                    category_name = category.category_name,
+                    decimal_places = category.decimal_places,
+                    unit = category.unit,
+                    team_1_data_num = category.team_1_num,
+                    team_2_data_num = category.team_2_num,
+                    team_3_data_num = category.team_3_num,
+                    team_1_add_score = category.team_1_add_score,
+                    team_2_add_score = category.team_2_add_score,
+                    team_3_add_score = category.team_3_add_score
+                });
+            }
+            if (settings.outputxml_settings(textBox_xml_path.Text, checkBox_only_overwrite.Checked) == true)
+            {
+                label_status.Text = textBox_xml_path.Text + " を出力しました。";
+            }
+            else
+            {
+                label_status.Text = "上書きのみ: ファイルが存在しないため出力しませんでした。";
+            }
+        }
+
+        private void button_xml_default_Click(object sender, EventArgs e)
+        {
+            if (settings.outputxml_settings_default(textBox_xml_path.Text) == true)
+            {
+                label_status.Text = "初期設定の " + textBox_xml_path.Text + " を出力しました。";
+            }
+            else
+            {
+                label_status.Text = "フォルダが存在しないため出力しませんでした。";
             }
         }
     }
