@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -99,6 +100,14 @@ namespace fest_result_output_settings.Tests
             xml.SaveDataFolderPath = inner;
             Assert.True(xml.FileOutput());
             Assert.True(File.Exists(Path.Combine(inner, "savedata.xml")));
+
+            // Made for a save folder that does not exist yet, it starts its log there; a failed
+            // log write would stop this thread at an error dialog.
+            string later = Path.Combine(folder, "later");
+            Thread made = new Thread(() => new CXML.CXML(later)) { IsBackground = true };
+            made.Start();
+            Assert.True(made.Join(10000));
+            Assert.Equal(1, count(File.ReadAllText(Path.Combine(later, "log.txt")), "date: \t"));
         }
     }
 

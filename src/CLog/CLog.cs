@@ -80,6 +80,12 @@ namespace CLog
                 // separator.
                 string date = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
+                // The folder may not exist yet, e.g. a save folder that CXML makes only on save.
+                if (Directory.Exists(savedata_folderpath) == false)
+                {
+                    Directory.CreateDirectory(savedata_folderpath);
+                }
+
                 //ログに日時とともに記入する
                 using (StreamWriter sw = new StreamWriter(SaveDataFilePath, append, new UTF8Encoding(false)))
                 {

@@ -56,9 +56,10 @@ namespace fest_result_output_settings
             
             public bool outputxml_settings_default(string filepath)
             {
-                // Only the folder is checked, not the file; a missing folder returns false instead
-                // of throwing, and an existing file is overwritten.
-                if (Directory.Exists(Path.GetDirectoryName(filepath)) == false)
+                // Only the folder is checked, not the file (a plain file name means the current
+                // folder); a missing folder returns false instead of throwing, and an existing file
+                // is overwritten.
+                if (Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(filepath))) == false)
                 {
                     return false;
                 }
