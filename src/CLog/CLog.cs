@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using gauss_var = System.Double;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
